@@ -1,0 +1,86 @@
+using System;
+using System.Reflection;
+using System.IO;
+
+using Intuit.Jalrato.Foundations.Portability.Exceptions;
+using Intuit.Jalrato.Foundations.Portability;
+using Intuit.Jalrato.Foundations.Portability.Io;
+using Intuit.Jalrato.Foundations.Primary.VersionManager;
+using Intuit.Jalrato.Foundations.Primary.VersionManager.Exceptions;
+
+namespace Intuit.Jalrato.Foundations.PrimarySpecific.VersionManager
+{
+	class SpcfComponentRegistrationImpl : SpcfComponentRegistration
+	{
+	    private String mComponentName;
+	    private String mComponentKeyFileName;
+	    
+	    private Assembly mComponentKeyFile;
+
+	    public SpcfComponentRegistrationImpl()
+	    {
+	        
+	    }
+
+	    protected override void Init(String componentName, String componentKeyFile)
+		{
+	        SpcfParamValidator.CheckIsNotNullOrBlankString(componentName, "componentName");
+	        SpcfParamValidator.CheckIsNotNullOrBlankString(componentKeyFile, "componentKeyFile");
+	        
+			SpcfComponentRegistration.VerifyComponentKeyFile(componentKeyFile);
+	        
+			mComponentName = componentName;
+			mComponentKeyFileName = componentKeyFile;
+
+			try
+			{
+			    // The key file value is used as an assembly name for Assembly.Load, not as a file
+			    // path.
+			    mComponentKeyFile = Assembly.Load(componentKeyFile);
+			}
+			catch( FileLoadException jlnfex )
+			{
+				// Only FileLoadException is wrapped; other load failures such as
+				// FileNotFoundException pass through unchanged.
+				throw new SpcfIOException( jlnfex );
+			}
+		}
+
+
+		protected override void DoVerifyComponentKeyFile(string componentKeyFile)
+		{
+			try
+			{
+				// The loaded assembly is discarded; this only checks that the name can be loaded.
+				Assembly.Load(componentKeyFile);
+			}
+			catch (FileLoadException jlnfex)
+			{
+				String message = "Unable to load specified assembly.";
+				throw new SpcfInvalidComponentKeyFileException(message, jlnfex);
+			}
+		}
+
+
+		public override String ImplementationVersion
+		{
+			get
+			{
+                // Index 0 assumes the assembly has an AssemblyFileVersionAttribute; without one
+                // this throws IndexOutOfRangeException. It also needs Init to have run.
+                String implVersion = ((AssemblyFileVersionAttribute)mComponentKeyFile.GetCustomAttributes(typeof(AssemblyFileVersionAttribute), false)[0]).Version.ToString();
+		        return implVersion;
+			}
+		}
+
+		public override String InterfaceVersion
+		{
+			get
+			{
+			    String intVersion = mComponentKeyFile.GetName().Version.ToString();
+		        return intVersion;
+			}
+		}
+
+	} // class SpcfComponentRegistrationImpl
+}
