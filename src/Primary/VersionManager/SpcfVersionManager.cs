@@ -4,7 +4,6 @@ using Intuit.Jalrato.Foundations.Portability.Collections;
 using Intuit.Jalrato.Foundations.Portability;
 using Intuit.Jalrato.Foundations.PrimarySpecific.VersionManager;
 using Intuit.Jalrato.Foundations.Primary.Config;
-using Intuit.Jalrato.Foundations.Portability.History;
 using Intuit.Jalrato.Foundations.Primary.VersionManager.Exceptions;
 
 namespace Intuit.Jalrato.Foundations.Primary.VersionManager
