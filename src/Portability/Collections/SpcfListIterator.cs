@@ -3,16 +3,16 @@ using System.Collections.Generic;
 namespace Intuit.Jalrato.Foundations.Portability.Collections
 {
 	/// <summary>
-	/// Iterates over a copy of the given items, so the source may change while it is walked.
+	/// Iterates over the given list; the caller hands in a list that is not changed while it is walked.
 	/// </summary>
 	public class SpcfListIterator<T> : ISpcfIterator<T>
 	{
-		private readonly List<T> mItems;
+		private readonly IList<T> mItems;
 		private int mIndex;
 
-		public SpcfListIterator(IEnumerable<T> items)
+		public SpcfListIterator(IList<T> items)
 		{
-			mItems = new List<T>(items);
+			mItems = items;
 		}
 
 		public bool HasNext()

@@ -12,6 +12,7 @@ namespace Intuit.Jalrato.Foundations.Primary.Config
 
 		public ISpcfIterator<string> Keys
 		{
+			// KeyList is a snapshot, so the configuration may change while its keys are walked.
 			get { return new SpcfListIterator<string>(mValues.KeyList); }
 		}
 
