@@ -121,6 +121,7 @@ namespace Intuit.Jalrato.Foundations.Tests
 			Assert.Equal(fileVersion, registration.ImplementationVersion);
 			Assert.Equal(assemblyVersion, registration.InterfaceVersion);
 			Assert.Throws<SpcfInvalidComponentKeyFileException>(() => SpcfComponentRegistration.VerifyComponentKeyFile("a,b"));
+			Assert.Throws<SpcfInvalidComponentKeyFileException>(() => SpcfComponentRegistration.VerifyComponentKeyFile("No.Such.Assembly"));
 		}
 	} // class VersionManagerTests
 }

@@ -60,6 +60,11 @@ namespace Intuit.Jalrato.Foundations.Portability
         {
         }
 
+        protected SpcfArchitectureException(int applicationId, int architectureId, int moduleId)
+            : this(null, null, applicationId, architectureId, moduleId)
+        {
+        }
+
         protected SpcfArchitectureException(String message, int applicationId, int architectureId, int moduleId)
             : this(message, null, applicationId, architectureId, moduleId)
         {

@@ -54,7 +54,7 @@ namespace Intuit.Jalrato.Foundations.PrimarySpecific.VersionManager
 				// The loaded assembly is discarded; this only checks that the name can be loaded.
 				Assembly.Load(componentKeyFile);
 			}
-			catch (FileLoadException jlnfex)
+			catch (IOException jlnfex)
 			{
 				String message = "Unable to load specified assembly.";
 				throw new SpcfInvalidComponentKeyFileException(message, jlnfex);

@@ -76,7 +76,7 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager.Exceptions
 
         public SpcfVersioningModuleException(int applicationId, int architectureId, int moduleId)
             :
-            base()
+            base(applicationId, architectureId, moduleId)
         {
         }
 
