@@ -140,12 +140,11 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager
 		{
 			get {
 				// Return the instance
-		        string sync;
 				// Double-checked creation: the volatile field lets the unlocked check skip the
 				// lock once the instance exists.
 				if (sSpcfVersionManagerInstance == null)
 				{
-					lock (sync = SyncObj)
+					lock (SyncObj)
 					{
 						if (sSpcfVersionManagerInstance == null)
 						{
