@@ -38,11 +38,11 @@ namespace Intuit.Jalrato.Foundations.PrimarySpecific.VersionManager
 			    // path.
 			    mComponentKeyFile = Assembly.Load(componentKeyFile);
 			}
-			catch( FileLoadException jlnfex )
+			catch( FileLoadException e )
 			{
 				// Only FileLoadException is wrapped; other load failures such as
 				// FileNotFoundException pass through unchanged.
-				throw new SpcfIOException( jlnfex );
+				throw new SpcfIOException( e );
 			}
 		}
 
@@ -54,10 +54,10 @@ namespace Intuit.Jalrato.Foundations.PrimarySpecific.VersionManager
 				// The loaded assembly is discarded; this only checks that the name can be loaded.
 				Assembly.Load(componentKeyFile);
 			}
-			catch (IOException jlnfex)
+			catch (IOException e)
 			{
 				String message = "Unable to load specified assembly.";
-				throw new SpcfInvalidComponentKeyFileException(message, jlnfex);
+				throw new SpcfInvalidComponentKeyFileException(message, e);
 			}
 		}
 
