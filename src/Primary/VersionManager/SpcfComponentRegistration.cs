@@ -44,12 +44,9 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager
 		/// </summary>
 		public static SpcfComponentRegistration CreateInstance()
 		{
-			SpcfComponentRegistration value;
-
 			// The concrete type is always SpcfComponentRegistrationImpl, so callers of this
 			// overload must still call Init before reading any version.
-			value = new SpcfComponentRegistrationImpl();
-			return value;
+			return new SpcfComponentRegistrationImpl();
 		} // method CreateInstance
 
 		/// <summary>

@@ -302,10 +302,7 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager
 		/// </summary>
 		public virtual string GetComponentImplementationVersion(string componentName)
 		{
-			SpcfComponentRegistration reg = CreateRegistration(componentName);
-			string implVersion = reg.ImplementationVersion;
-	
-			return implVersion;
+			return CreateRegistration(componentName).ImplementationVersion;
 		} // method GetComponentImplementationVersion
 
 
@@ -315,10 +312,7 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager
 		/// </summary>
 		public virtual string GetComponentInterfaceVersion(string componentName)
 		{
-			SpcfComponentRegistration reg = CreateRegistration(componentName);
-			string intVersion = reg.InterfaceVersion;
-	
-			return intVersion;
+			return CreateRegistration(componentName).InterfaceVersion;
 		} // method GetComponentInterfaceVersion
 
 
@@ -365,10 +359,8 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager
 			// loads the assembly more than once.
 			SpcfComponentRegistration.VerifyComponentKeyFile(componentKeyFile);
 	
-			SpcfComponentRegistration registration = SpcfComponentRegistration.CreateInstance(
+			return SpcfComponentRegistration.CreateInstance(
 					componentName, componentKeyFile);
-	
-			return registration;
 		} // method CreateRegistration
 
 
@@ -377,10 +369,7 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager
 		/// </summary>
 		private bool IsDynamicEntry(string componentName)
 		{
-			bool containsKey;
-	
-			containsKey = sDynamicSpcfConfiguration.ContainsKey(componentName);
-			return containsKey;
+			return sDynamicSpcfConfiguration.ContainsKey(componentName);
 		} // method IsDynamicEntry
 
 		/// <summary>
@@ -388,10 +377,7 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager
 		/// </summary>
 		private bool IsStaticEntry(string componentName)
 		{
-			bool containsKey;
-	
-			containsKey = sStaticSpcfConfiguration.ContainsKey(componentName);
-			return containsKey;
+			return sStaticSpcfConfiguration.ContainsKey(componentName);
 		} // method IsStaticEntry
 
 

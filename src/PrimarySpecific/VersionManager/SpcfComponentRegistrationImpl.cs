@@ -68,8 +68,7 @@ namespace Intuit.Jalrato.Foundations.PrimarySpecific.VersionManager
 			{
                 // Index 0 assumes the assembly has an AssemblyFileVersionAttribute; without one
                 // this throws IndexOutOfRangeException. It also needs Init to have run.
-                String implVersion = ((AssemblyFileVersionAttribute)mComponentKeyFile.GetCustomAttributes(typeof(AssemblyFileVersionAttribute), false)[0]).Version.ToString();
-		        return implVersion;
+                return ((AssemblyFileVersionAttribute)mComponentKeyFile.GetCustomAttributes(typeof(AssemblyFileVersionAttribute), false)[0]).Version;
 			}
 		}
 
@@ -77,8 +76,7 @@ namespace Intuit.Jalrato.Foundations.PrimarySpecific.VersionManager
 		{
 			get
 			{
-			    String intVersion = mComponentKeyFile.GetName().Version.ToString();
-		        return intVersion;
+			    return mComponentKeyFile.GetName().Version.ToString();
 			}
 		}
 
