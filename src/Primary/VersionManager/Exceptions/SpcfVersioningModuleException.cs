@@ -28,11 +28,11 @@ namespace Intuit.Jalrato.Foundations.Primary.VersionManager.Exceptions
     [Serializable]
     public abstract class SpcfVersioningModuleException : SpcfArchitectureException
     {
+        private const long serialVersionUID = 3474990878693189818L;
         /// <summary>
         /// Each concrete subclass names its error here. ErrorIdForDefiningType reports that entry's
         /// Id, so the error number follows the runtime type and not any constructor argument.
         /// </summary>
-        private const long serialVersionUID = 3474990878693189818L;
         protected abstract SpcfVersioningErrorEnum SpcfVersionManagerError { get; }
         #region Constructors
         #region SpcfSerializable Constructors
